@@ -5,7 +5,8 @@
  * other init methods load lookup dictionaries from data files. The regex builders read the
  * semicolon-separated prefix strings. The remaining helpers write number lists to text files and
  * post form data over HTTP, returning the response text. All state is shared through static
- * fields, so settings must be loaded before the builders that read them run.
+ * fields, so settings must be loaded before the builders that read them run. Where there is no
+ * Windows folder, as under Mono, the INI file lies in the program's folder.
  */
 using System;
 using System.Collections.Generic;
@@ -84,12 +85,13 @@ namespace NumMagicCube
         #region  ---初始化配置文件---
         /// <summary>
         /// Reads the settings from the INI file, or seeds a new file with the in-memory values. The
-        /// existence check builds its path from the system directory's parent plus the file name,
-        /// while reading and writing go through getINIFile.
+        /// existence check builds its path from the system directory's parent (the program's folder
+        /// where there is no system directory, as under Mono) plus the file name, while reading and
+        /// writing go through getINIFile.
         /// </summary>
         public static void initSetting()
         {
-            String p = Directory.GetParent(Environment.SystemDirectory).FullName;
+            String p = Environment.SystemDirectory == "" ? Application.StartupPath : Directory.GetParent(Environment.SystemDirectory).FullName;
             String fileName = p + "\\" + setFileName;
 
             FileInfo fInfo = new FileInfo(fileName);
@@ -274,11 +276,12 @@ namespace NumMagicCube
 
         public static IniFile getINIFile()
         {
-            String p = Directory.GetParent(Environment.SystemDirectory).FullName;
+            String p = Environment.SystemDirectory == "" ? Application.StartupPath : Directory.GetParent(Environment.SystemDirectory).FullName;
             // Rebuilds the Windows folder path as drive, separator and remainder. For the system
             // directory C:\Windows\System32, p is C:\Windows, ns becomes C:\\Windows, and the
-            // final path is C:\\Windows\\MagicPhoneNum.INI with doubled separators.
-            String ns = p.Substring(0, p.IndexOf(":") + 1) + "\\" + p.Substring(p.IndexOf("\\"));
+            // final path is C:\\Windows\\MagicPhoneNum.INI with doubled separators. Without a
+            // system directory the program's folder is taken as it is.
+            String ns = Environment.SystemDirectory == "" ? p : p.Substring(0, p.IndexOf(":") + 1) + "\\" + p.Substring(p.IndexOf("\\"));
             IniFile iIniFile = new IniFile(ns + "\\\\" + setFileName);
             return iIniFile;
         }

@@ -88,7 +88,7 @@ namespace NumMagicCube
                 string result = DataMoudle.GetPage(uid, 1, "");
                 // The cast assumes the reply is a JSON object. Any other shape throws and falls
                 // into the empty catch.
-                JObject JO = (JObject)JavaScriptConvert.DeserializeObject(result);
+                JObject JO = (JObject)JsonConvert.DeserializeObject(result);
                 // Every value read from the reply has double quotes stripped before it is compared
                 // or used, so the checks work on the bare text. Only "100" and "999" are acted on,
                 // and any other code leaves the form untouched.
@@ -2102,15 +2102,16 @@ namespace NumMagicCube
 
 
         /// <summary>
-        /// Splits a full path into the directory with its trailing backslash and the file name
-        /// without extension. For example, "C:\out\list.txt" gives {"C:\out\", "list"}. With no
-        /// backslash the directory is "" and the name starts at the beginning. A dot only before
-        /// the last backslash, as in "C:\a.b\list", gives a negative length, and Substring throws.
+        /// Splits a full path into the directory with its trailing separator ('\\' or '/') and the
+        /// file name without extension. For example, "C:\out\list.txt" gives {"C:\out\", "list"}.
+        /// With no separator the directory is "" and the name starts at the beginning. A dot only
+        /// before the last separator, as in "C:\a.b\list", gives a negative length, and Substring
+        /// throws.
         /// </summary>
         private string[] GetFilePhNm(string toltPath)
         {
             string temp = toltPath;
-            int lpos = temp.LastIndexOf('\\');
+            int lpos = temp.LastIndexOfAny(new char[] { '\\', '/' });
             string fwzlj = temp.Substring(0, lpos + 1);
             int lpos2 = temp.LastIndexOf('.');
             string wjm;
