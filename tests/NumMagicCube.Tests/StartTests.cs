@@ -13,7 +13,7 @@ namespace NumMagicCube.Tests
     {
         static string IniPath()
         {
-            return DataMoudle.getINIFile().path;
+            return Path.Combine(Application.StartupPath, DataMoudle.setFileName);
         }
 
         [Fact]
