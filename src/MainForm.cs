@@ -2102,11 +2102,11 @@ namespace NumMagicCube
 
 
         /// <summary>
-        /// Splits a full path into the directory with its trailing separator ('\\' or '/') and the
-        /// file name without extension. For example, "C:\out\list.txt" gives {"C:\out\", "list"}.
-        /// With no separator the directory is "" and the name starts at the beginning. A dot only
-        /// before the last separator, as in "C:\a.b\list", gives a negative length, and Substring
-        /// throws.
+        /// Splits a full path into the directory with its trailing separator (a backslash or a
+        /// slash) and the file name without extension. For example, "C:\out\list.txt" gives
+        /// {"C:\out\", "list"}. With no separator the directory is "" and the name starts at the
+        /// beginning. A dot only before the last separator, as in "C:\a.b\list", gives a negative
+        /// length, and Substring throws.
         /// </summary>
         private string[] GetFilePhNm(string toltPath)
         {
