@@ -380,8 +380,8 @@ namespace NumMagicCube
 
         /// <summary>
         /// Returns a pattern string rather than a Regex. Entries made only of digits are joined by
-        /// '|', and the last entry closes the group, so '139;135' gives ^(139|135)[0-9]+ with no
-        /// end anchor. Entries containing other characters are skipped.
+        /// '|', and the group is closed after the last of them, so '139;135' and '139;135;' give
+        /// ^(139|135)[0-9]+ with no end anchor. Entries containing other characters are skipped.
         /// </summary>
         public static String getNumTagPattern(String numTags)
         {
@@ -398,17 +398,12 @@ namespace NumMagicCube
                     if (numstr.Length != 0 && digitRgx.IsMatch(numstr))
                     {
                         sb.Append(numstr);
-                        if (i == numTag.Length - 1)
-                        {
-                            sb.Append(")[0-9]+");
-                        }
-                        else
-                        {
-                            sb.Append("|");
-                        }
-
+                        sb.Append("|");
                     }
                 }
+                if (sb[sb.Length - 1] == '|')
+                    sb.Length--;
+                sb.Append(")[0-9]+");
             }
             return sb.ToString();
         }
@@ -544,6 +539,15 @@ namespace NumMagicCube
                 string err = ex.Message;
                 return string.Empty;
             }
+            finally
+            {
+                // Closing the reader closes the response stream, and closing the response frees
+                // its connection for the next request.
+                if (sr != null)
+                    sr.Close();
+                if (response != null)
+                    response.Close();
+            }
         }
 
         /// <summary>
@@ -595,6 +599,15 @@ namespace NumMagicCube
             {
                 string err = ex.Message;
                 return string.Empty;
+            }
+            finally
+            {
+                // Closing the reader closes the response stream, and closing the response frees
+                // its connection for the next request.
+                if (sr != null)
+                    sr.Close();
+                if (response != null)
+                    response.Close();
             }
         }
         #endregion

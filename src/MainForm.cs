@@ -480,9 +480,8 @@ namespace NumMagicCube
 
 
         /// <summary>
-        /// Removes from Target_list every displayed item whose text appears as a line in the chosen
-        /// files. It works on the items of the list box, which are at most maxNum numbers, and it
-        /// never reads or writes lowerList.
+        /// Removes from lowerList every number whose text appears as a line in the chosen files,
+        /// then refills Target_list with at most maxNum of the numbers left.
         /// </summary>
         private void Filter_btn_Click(object sender, EventArgs e)
         {
@@ -544,10 +543,11 @@ namespace NumMagicCube
 
                     // The comparison is textual. A file line "0138..." will not match an item
                     // shown as 138... because a long's text has no leading zeros.
+                    lowerList.RemoveAll(n => set.Contains(n.ToString()));
                     List<string> dlist = new List<string>();
-                    for (int i = 0; i < Target_list.Items.Count; i++)
+                    for (int i = 0; i < lowerList.Count && i < maxNum; i++)
                     {
-                        string temp = Target_list.Items[i].ToString();
+                        string temp = lowerList[i].ToString();
                         if (!set.Contains(temp))
                         {
                             dlist.Add(temp);
@@ -555,15 +555,13 @@ namespace NumMagicCube
                     }
 
                     // ListToObjArr returns null for an empty list. When every item was filtered
-                    // out, the box therefore keeps its old contents.
+                    // out, the box is only cleared.
                     object[] data = ListToObjArr(dlist);
+                    Target_list.BeginUpdate();
+                    Target_list.Items.Clear();
                     if (data != null)
-                    {
-                        Target_list.BeginUpdate();
-                        Target_list.Items.Clear();
                         Target_list.Items.AddRange(data);
-                        Target_list.EndUpdate();
-                    }
+                    Target_list.EndUpdate();
                     progressBar1.Value = 0;
 
 
@@ -581,7 +579,7 @@ namespace NumMagicCube
 
                     // The count label is refreshed in finally, so it is updated even after an
                     // exception in the loop.
-                    Count_lbl2.Text = "当前目标号码框内有" + Target_list.Items.Count + "个手机号码";
+                    updateLowerNum();
                     progressBar1.Value = 0;
 
                 }
@@ -739,8 +737,7 @@ namespace NumMagicCube
         /// and all digits after trimming. If a line starts with an entry of DataMoudle.ktstr (split
         /// on ';', empty entries skipped), the first such entry is cut off. For example, with an
         /// entry "86", the line "8613800138000" becomes 13800138000. A line longer than a long, or
-        /// one equal to an entry, makes long.Parse throw. The catch then stops all further reading
-        /// and returns the numbers gathered so far.
+        /// one equal to an entry, is skipped and reading goes on.
         /// </summary>
         private List<long> ImprtFile_fun(string[] files)
         {
@@ -782,7 +779,9 @@ namespace NumMagicCube
                                     }
                                 }
 
-                                l.Add(long.Parse(str));
+                                long n;
+                                if (long.TryParse(str, out n))
+                                    l.Add(n);
                             }
                         }
                     }
@@ -984,8 +983,8 @@ namespace NumMagicCube
         /// <summary>
         /// Collects one prefix per line from the files, stripping the first matching ktstr entry,
         /// and joins them with ';'. Each non-empty prefix then expands to prefix + 0000..9999, so a
-        /// file line "1380013" yields 13800130000 to 13800139999. A prefix that is not digits makes
-        /// long.Parse throw. The catch then returns the numbers built up to that prefix.
+        /// file line "1380013" yields 13800130000 to 13800139999. Lines that are not digits, such as
+        /// a header, are skipped, and so are numbers too long for a long.
         /// </summary>
         private List<long> ImportHd_fun(string[] files)
         {
@@ -1023,10 +1022,9 @@ namespace NumMagicCube
                                         }
                                     }
                                 }
+                                // Only lines that passed the digit test go into the expansion.
+                                ss += str1 + ";";
                             }
-                            // This runs for every line, including lines that failed the digit
-                            // test. They are carried along unchanged into the expansion.
-                            ss += str1 + ";";
                         }
                     }
                     sr.Close();
@@ -1061,7 +1059,9 @@ namespace NumMagicCube
                                         else if (i < 1000)
                                             temp = "0" + temp;
 
-                                        l.Add(long.Parse(json[j] + temp));
+                                        long n;
+                                        if (long.TryParse(json[j] + temp, out n))
+                                            l.Add(n);
                                     }
                                 }
                             }
@@ -1197,7 +1197,7 @@ namespace NumMagicCube
 
         /// <summary>
         /// Reverse direction for several patterns: lowerList is the source and upperList the
-        /// target, with lx = 2.
+        /// target, with lx = 2. A null patterns array cancels the move and hides the overlay.
         /// </summary>
         private void T2ObyFeatr_btn_Click(object sender, EventArgs e)
         {
@@ -1218,8 +1218,10 @@ namespace NumMagicCube
                     this.BeginInvoke(ard, new object[] { model });
                 };
                 string[] patterns = fm.patterns;
-
-                func.BeginInvoke(lowerList, upperList, 2, fm.patterns, callBckFunc, null);
+                if (patterns != null)
+                    func.BeginInvoke(lowerList, upperList, 2, fm.patterns, callBckFunc, null);
+                else
+                    cmd.HideOpaqueLayer();
             }
             else
                 cmd.HideOpaqueLayer();
@@ -1328,8 +1330,8 @@ namespace NumMagicCube
         /// Splits oList: a number moves when the regex matches anywhere in its text and it has
         /// exactly DataMoudle.moblen digits. It is then appended to tList in place, and the rest go
         /// to a new list. For example, with pattern "8888$" and moblen 11, 13900008888 moves and
-        /// 13900001234 stays. An invalid pattern throws ArgumentException. That exception is caught
-        /// and towList is returned without its lists assigned.
+        /// 13900001234 stays. An invalid pattern throws ArgumentException before anything moves. That
+        /// exception is caught and both lists come back as they were.
         /// </summary>
         private TowList MoveListByRgxYsYx(List<long> oList, List<long> tList, int lx, string pattern)
         {
@@ -1367,6 +1369,8 @@ namespace NumMagicCube
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                towList.sList = lx == 1 ? oList : tList;
+                towList.xList = lx == 1 ? tList : oList;
             }
 
             return towList;
@@ -1676,8 +1680,8 @@ namespace NumMagicCube
 
         /// <summary>
         /// Shuffles in place and returns the same list. Each index i swaps with an index drawn from
-        /// the whole range [0, Count), using a new Random seeded from the clock. Empty and one-item
-        /// lists come back unchanged.
+        /// [i, Count), using a new Random seeded from the clock, so every order is equally likely.
+        /// Empty and one-item lists come back unchanged.
         /// </summary>
         private List<long> Nsort_fun(List<long> list)
         {
@@ -1686,7 +1690,7 @@ namespace NumMagicCube
             long temp;
             for (int i = 0; i < list.Count; i++)
             {
-                rint = r.Next(0, list.Count);
+                rint = r.Next(i, list.Count);
                 temp = list[i];
                 list[i] = list[rint];
                 list[rint] = temp;

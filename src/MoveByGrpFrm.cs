@@ -85,7 +85,7 @@ namespace NumMagicCube
                 {
                     // Digits have no special meaning in a regex, so this pattern matches the text
                     // literally as a substring.
-                    regexStrs.Add(IncStr_txt.Text);
+                    regexStrs.Add(IncStr_txt.Text.Trim());
                 }
                 else
                 {
@@ -98,7 +98,12 @@ namespace NumMagicCube
                 StringBuilder stb = new StringBuilder();
                 // With a length of 3, the builder produces "(0{3}|1{3}|...|9{3})". This matches
                 // any number containing three identical consecutive digits, such as "13335".
-                int lens = Convert.ToInt32(SrsNum_cmb.Text);
+                int lens;
+                if (!int.TryParse(SrsNum_cmb.Text, out lens))
+                {
+                    MessageBox.Show("连续号码长度必须为数字!", "提示");
+                    return;
+                }
                 stb.Append("(");
                 for (int i = 0; i <= 9; i++)
                 {
@@ -117,7 +122,12 @@ namespace NumMagicCube
             if (IncSrNum_chk.Checked)
             {
                 StringBuilder stb = new StringBuilder();
-                int lens = Convert.ToInt32(IncSrNum_cmb.Text);
+                int lens;
+                if (!int.TryParse(IncSrNum_cmb.Text, out lens))
+                {
+                    MessageBox.Show("个数必须为数字!", "提示");
+                    return;
+                }
                 int singleNum = 0;
                 // The box allows only one character, so this takes a single digit 0 to 9.
                 if (IncSrNum_txt.Text.Length > 0 && IncSrNum_txt.Text[0] >= '0' && IncSrNum_txt.Text[0] <= '9')
@@ -129,10 +139,11 @@ namespace NumMagicCube
                     MessageBox.Show("文本框必须输入数字!", "提示");
                     return;
                 }
-                // Digit 8 with a count of 3 gives "8{3}". This matches "888" as a consecutive run,
-                // but not scattered copies as in "80808".
+                // Digit 8 with a count of 3 gives "(8.*){3}". This matches three copies anywhere,
+                // scattered as in "80808" as well as a run as in "888".
+                stb.Append("(");
                 stb.Append(singleNum);
-                stb.Append("{");
+                stb.Append(".*){");
                 stb.Append(lens);
                 stb.Append("}");
                 regexStrs.Add(stb.ToString());

@@ -30,10 +30,10 @@ namespace NumMagicCube.Tests
         }
 
         [Fact]
-        public void ImportedPrefixesExpandBeforeTheNumbersAlreadyThere()
+        public void ImportedPrefixesExpandBeforeTheNumbersAlreadyThereAndAHeaderLineIsSkipped()
         {
             form.upperList.Add(13700000000);
-            List<long> list = (List<long>)Ui.Call(form, "ImportHd_fun", (object)File("1380013", "861390013"));
+            List<long> list = (List<long>)Ui.Call(form, "ImportHd_fun", (object)File("号段", "1380013", "861390013"));
             form.resetDrHdjg(list, 1);
             Assert.Equal(20001, form.upperList.Count);
             Assert.Equal(13800130000, form.upperList[0]);
@@ -43,9 +43,9 @@ namespace NumMagicCube.Tests
         }
 
         [Fact]
-        public void ImportedFileLinesLoseTheCountryPrefixAndNonDigitLinesAreSkipped()
+        public void ImportedFileLinesLoseTheCountryPrefixAndNonDigitOrOverlongLinesAreSkipped()
         {
-            List<long> list = (List<long>)Ui.Call(form, "ImprtFile_fun", (object)File("8613800138000", "hello", " 13900000000 ", "008613700000000"));
+            List<long> list = (List<long>)Ui.Call(form, "ImprtFile_fun", (object)File("8613800138000", "hello", "123456789012345678901234", " 13900000000 ", "008613700000000"));
             Assert.Equal(new long[] { 13800138000, 13900000000, 13700000000 }, list);
         }
 
@@ -135,17 +135,23 @@ namespace NumMagicCube.Tests
             Ui.Get<CheckBox>(fm, "IncStr_chk").Checked = true;
             Ui.Get<TextBox>(fm, "IncStr_txt").Text = "888";
             Ui.Get<CheckBox>(fm, "SrsNum_chk").Checked = true;
+            Ui.Get<ComboBox>(fm, "SrsNum_cmb").Text = "x";
+            Assert.Equal("连续号码长度必须为数字!", Ui.Message(() => Ui.Click(fm, "Ok_btn_Click")));
             Ui.Get<ComboBox>(fm, "SrsNum_cmb").Text = "4";
             Ui.Get<CheckBox>(fm, "IncSrNum_chk").Checked = true;
-            Ui.Get<ComboBox>(fm, "IncSrNum_cmb").Text = "3";
+            Ui.Get<ComboBox>(fm, "IncSrNum_cmb").Text = "";
             Ui.Get<TextBox>(fm, "IncSrNum_txt").Text = "6";
+            Assert.Equal("个数必须为数字!", Ui.Message(() => Ui.Click(fm, "Ok_btn_Click")));
+            Assert.Null(fm.patterns);
+            Ui.Get<ComboBox>(fm, "IncSrNum_cmb").Text = "3";
             Ui.Click(fm, "Ok_btn_Click");
             Assert.Equal(DialogResult.OK, fm.DialogResult);
 
-            form.upperList.AddRange(new long[] { 13812388812, 13811110000, 13866612345, 13812345678 });
+            // Three 6s, none of them next to another, still count as "at least three 6s".
+            form.upperList.AddRange(new long[] { 13812388812, 13811110000, 13860616345, 13812345678 });
             form.resetDrHdjgTow2((TowList)Ui.Call(form, "MoveListByRgxYsYx", form.upperList, form.lowerList, 1, fm.patterns));
             Assert.Equal(new long[] { 13812345678 }, form.upperList);
-            Assert.Equal(new long[] { 13812388812, 13811110000, 13866612345 }, form.lowerList);
+            Assert.Equal(new long[] { 13812388812, 13811110000, 13860616345 }, form.lowerList);
         }
 
         [Fact]
