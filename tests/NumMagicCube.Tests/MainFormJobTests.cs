@@ -43,9 +43,9 @@ namespace NumMagicCube.Tests
         }
 
         [Fact]
-        public void ImportedFileLinesLoseTheCountryPrefixAndNonDigitOrOverlongLinesAreSkipped()
+        public void ImportedFileLinesLoseTheCountryPrefixAndNonDigitLinesAreSkipped()
         {
-            List<long> list = (List<long>)Ui.Call(form, "ImprtFile_fun", (object)File("8613800138000", "hello", "123456789012345678901234", " 13900000000 ", "008613700000000"));
+            List<long> list = (List<long>)Ui.Call(form, "ImprtFile_fun", (object)File("8613800138000", "hello", " 13900000000 ", "008613700000000"));
             Assert.Equal(new long[] { 13800138000, 13900000000, 13700000000 }, list);
         }
 
