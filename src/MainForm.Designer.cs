@@ -32,7 +32,7 @@ namespace NumMagicCube
             this.OutAll_btn = new System.Windows.Forms.Button();
             this.BatchOut_btn = new System.Windows.Forms.Button();
             this.Count_lbl2 = new System.Windows.Forms.Label();
-            this.OutbyOprt_btn = new System.Windows.Forms.Button();
+            this.OutbyCycode_btn = new System.Windows.Forms.Button();
             this.ClrAll_btn2 = new System.Windows.Forms.Button();
             this.ClrRpt_btn2 = new System.Windows.Forms.Button();
             this.Nsort_btn = new System.Windows.Forms.Button();
@@ -51,7 +51,7 @@ namespace NumMagicCube
             this.panel10 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
-            this.button5 = new System.Windows.Forms.Button();
+            this.Filtering_btn = new System.Windows.Forms.Button();
             this.Count_lbl1 = new System.Windows.Forms.Label();
             this.Original_list = new System.Windows.Forms.ListBox();
             this.InNum_btn = new System.Windows.Forms.Button();
@@ -242,16 +242,16 @@ namespace NumMagicCube
             this.Count_lbl2.TabIndex = 9;
             this.Count_lbl2.Text = "当前目标号码框内有0个手机号码";
             // 
-            // OutbyOprt_btn
+            // OutbyCycode_btn
             // 
-            this.OutbyOprt_btn.Location = new System.Drawing.Point(802, 259);
-            this.OutbyOprt_btn.Margin = new System.Windows.Forms.Padding(4);
-            this.OutbyOprt_btn.Name = "OutbyOprt_btn";
-            this.OutbyOprt_btn.Size = new System.Drawing.Size(186, 37);
-            this.OutbyOprt_btn.TabIndex = 7;
-            this.OutbyOprt_btn.Text = "带国码导出所有号码";
-            this.OutbyOprt_btn.UseVisualStyleBackColor = true;
-            this.OutbyOprt_btn.Click += new System.EventHandler(this.OutbyOprt_btn_Click);
+            this.OutbyCycode_btn.Location = new System.Drawing.Point(802, 259);
+            this.OutbyCycode_btn.Margin = new System.Windows.Forms.Padding(4);
+            this.OutbyCycode_btn.Name = "OutbyCycode_btn";
+            this.OutbyCycode_btn.Size = new System.Drawing.Size(186, 37);
+            this.OutbyCycode_btn.TabIndex = 7;
+            this.OutbyCycode_btn.Text = "带国码导出所有号码";
+            this.OutbyCycode_btn.UseVisualStyleBackColor = true;
+            this.OutbyCycode_btn.Click += new System.EventHandler(this.OutbyCycode_btn_Click);
             // 
             // ClrAll_btn2
             // 
@@ -338,7 +338,7 @@ namespace NumMagicCube
             this.adv_1.Size = new System.Drawing.Size(165, 65);
             this.adv_1.TabIndex = 28;
             this.adv_1.UseVisualStyleBackColor = false;
-            this.adv_1.Click += new System.EventHandler(this.adv_Click);
+            this.adv_1.Click += new System.EventHandler(this.adv_1_Click);
             // 
             // adv_3
             // 
@@ -378,7 +378,7 @@ namespace NumMagicCube
             this.panel3.Controls.Add(this.Nsort_btn);
             this.panel3.Controls.Add(this.Count_lbl2);
             this.panel3.Controls.Add(this.ClrRpt_btn2);
-            this.panel3.Controls.Add(this.OutbyOprt_btn);
+            this.panel3.Controls.Add(this.OutbyCycode_btn);
             this.panel3.Controls.Add(this.ClrAll_btn2);
             this.panel3.Location = new System.Drawing.Point(0, 369);
             this.panel3.Name = "panel3";
@@ -433,7 +433,7 @@ namespace NumMagicCube
             this.panel10.BackColor = System.Drawing.Color.White;
             this.panel10.Controls.Add(this.panel2);
             this.panel10.Controls.Add(this.label1);
-            this.panel10.Controls.Add(this.button5);
+            this.panel10.Controls.Add(this.Filtering_btn);
             this.panel10.Controls.Add(this.Count_lbl1);
             this.panel10.Controls.Add(this.Original_list);
             this.panel10.Controls.Add(this.InNum_btn);
@@ -466,16 +466,16 @@ namespace NumMagicCube
             this.label1.TabIndex = 21;
             this.label1.Text = "原始号码";
             // 
-            // button5
+            // Filtering_btn
             // 
-            this.button5.Location = new System.Drawing.Point(935, 61);
-            this.button5.Margin = new System.Windows.Forms.Padding(4);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(120, 37);
-            this.button5.TabIndex = 20;
-            this.button5.Text = "过滤号码";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.Filtering_btn.Location = new System.Drawing.Point(935, 61);
+            this.Filtering_btn.Margin = new System.Windows.Forms.Padding(4);
+            this.Filtering_btn.Name = "Filtering_btn";
+            this.Filtering_btn.Size = new System.Drawing.Size(120, 37);
+            this.Filtering_btn.TabIndex = 20;
+            this.Filtering_btn.Text = "过滤号码";
+            this.Filtering_btn.UseVisualStyleBackColor = true;
+            this.Filtering_btn.Click += new System.EventHandler(this.Filtering_btn_Click);
             // 
             // Count_lbl1
             // 
@@ -623,7 +623,7 @@ namespace NumMagicCube
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "sydatec";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
             this.panel1.ResumeLayout(false);
@@ -648,7 +648,7 @@ namespace NumMagicCube
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label Count_lbl2;
-        private System.Windows.Forms.Button OutbyOprt_btn;
+        private System.Windows.Forms.Button OutbyCycode_btn;
         private System.Windows.Forms.Button ClrAll_btn2;
         private System.Windows.Forms.Button ClrRpt_btn2;
         private System.Windows.Forms.Button Nsort_btn;
@@ -670,7 +670,7 @@ namespace NumMagicCube
         private System.Windows.Forms.Panel panel10;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button Filtering_btn;
         private System.Windows.Forms.Label Count_lbl1;
         private System.Windows.Forms.ListBox Original_list;
         private System.Windows.Forms.Button InNum_btn;

@@ -79,7 +79,7 @@ namespace NumMagicCube
         /// parsing or image download is swallowed, so the form opens with whatever was set up to
         /// that point. Banners already loaded stay, and the later ones keep their designer state.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
 
             DataMoudle.initSetting();
@@ -889,7 +889,7 @@ namespace NumMagicCube
         /// Runs Filtering_fun against upperList with the chosen files. The numbers found in the
         /// files leave the upper box and are appended after the existing lower list.
         /// </summary>
-        private void button5_Click(object sender, EventArgs e)
+        private void Filtering_btn_Click(object sender, EventArgs e)
         {
             cmd.ShowOpaqueLayer(panel1, 125, true);
 
@@ -1801,7 +1801,7 @@ namespace NumMagicCube
         /// the code argument of the write. The empty list returned then replaces lowerList, so the
         /// target box is cleared after the export.
         /// </summary>
-        private void OutbyOprt_btn_Click(object sender, EventArgs e)
+        private void OutbyCycode_btn_Click(object sender, EventArgs e)
         {
             if (lowerList.Count == 0)
             {
@@ -2154,7 +2154,7 @@ namespace NumMagicCube
         /// Each banner sends its own action number, 2 to 6, through DataMoudle.GetPage before its
         /// link opens. The reply is ignored, and an empty link stops after that call.
         /// </summary>
-        private void adv_Click(object sender, EventArgs e)
+        private void adv_1_Click(object sender, EventArgs e)
         {
             DataMoudle.GetPage(uid, 2, "");
             if (url1 != "")

@@ -19,7 +19,7 @@ namespace NumMagicCube.Tests
             {
                 Ui.ChooseCountry("香港");
                 MainForm form = new MainForm();
-                Ui.Click(form, "Form1_Load");
+                Ui.Click(form, "MainForm_Load");
 
                 Assert.True(stub.Saw("/MfInit.ashx uid=8029 type=1"));
                 Assert.Equal("魔方_香港", form.Text);
@@ -37,7 +37,7 @@ namespace NumMagicCube.Tests
         {
             Stub.PointAtNothing();
             MainForm form = new MainForm();
-            Ui.Click(form, "Form1_Load");
+            Ui.Click(form, "MainForm_Load");
             Assert.Equal("sydatec", form.Text);
             Assert.Equal(0, form.hdzt);
         }
