@@ -499,8 +499,8 @@ namespace NumMagicCube
                 {
                     return;
                 }
-                FileStream sr = null;
-                StreamReader sw = null;
+                FileStream fs = null;
+                StreamReader sr = null;
                 string str;
                 HashSet<string> set = new HashSet<string>();
 
@@ -517,10 +517,10 @@ namespace NumMagicCube
 
                     foreach (string pathurl in openFileDialog1.FileNames)
                     {
-                        sr = File.Open(pathurl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                        sw = new StreamReader(sr, Encoding.Default);
+                        fs = File.Open(pathurl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                        sr = new StreamReader(fs, Encoding.Default);
 
-                        str = sw.ReadLine();
+                        str = sr.ReadLine();
                         while (str != null)
                         {
                             str = str.Trim();
@@ -528,14 +528,14 @@ namespace NumMagicCube
                             {
                                 set.Add(str);
                             }
-                            str = sw.ReadLine();
+                            str = sr.ReadLine();
 
                             progressBar1.Value = Math.Min(progressBar1.Value + 100, progressBar1.Maximum);
 
                         }
 
-                        sw.Close();
                         sr.Close();
+                        fs.Close();
 
                         progressBar1.Value = 0;
                     }
@@ -572,10 +572,10 @@ namespace NumMagicCube
                 }
                 finally
                 {
-                    if (sw != null)
-                        sw.Close();
                     if (sr != null)
                         sr.Close();
+                    if (fs != null)
+                        fs.Close();
 
                     // The count label is refreshed in finally, so it is updated even after an
                     // exception in the loop.
@@ -742,7 +742,7 @@ namespace NumMagicCube
         private List<long> ImprtFile_fun(string[] files)
         {
             List<long> l = new List<long>();
-            FileStream sr = null;
+            FileStream fs = null;
             try
             {
 
@@ -756,10 +756,10 @@ namespace NumMagicCube
                 {
                     // FileShare.ReadWrite lets the file be read even while another program has it
                     // open for writing.
-                    sr = File.Open(pathurl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    using (StreamReader sw = new StreamReader(sr, Encoding.Default))
+                    fs = File.Open(pathurl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    using (StreamReader sr = new StreamReader(fs, Encoding.Default))
                     {
-                        while ((linestr = sw.ReadLine()) != null)
+                        while ((linestr = sr.ReadLine()) != null)
                         {
                             str = linestr.Trim();
                             if (myReg.IsMatch(str) && str != "")
@@ -785,7 +785,7 @@ namespace NumMagicCube
                             }
                         }
                     }
-                    sr.Close();
+                    fs.Close();
                 }
 
             }
@@ -795,8 +795,8 @@ namespace NumMagicCube
             }
             finally
             {
-                if (sr != null)
-                    sr.Close();
+                if (fs != null)
+                    fs.Close();
             }
 
             return l;
@@ -812,7 +812,7 @@ namespace NumMagicCube
         private TowList Filtering_fun(string[] files, List<long> list)
         {
             TowList towList = new TowList();
-            FileStream sr = null;
+            FileStream fs = null;
             try
             {
                 string str;
@@ -825,10 +825,10 @@ namespace NumMagicCube
                 string[] tems = DataMoudle.ktstr.Split(';');
                 foreach (string pathurl in files)
                 {
-                    sr = File.Open(pathurl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    using (StreamReader sw = new StreamReader(sr, Encoding.Default))
+                    fs = File.Open(pathurl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    using (StreamReader sr = new StreamReader(fs, Encoding.Default))
                     {
-                        while ((linestr = sw.ReadLine()) != null)
+                        while ((linestr = sr.ReadLine()) != null)
                         {
                             str = linestr.Trim();
                             if (myReg.IsMatch(str) && str != "")
@@ -852,7 +852,7 @@ namespace NumMagicCube
                             hsetfit.Add(str);
                         }
                     }
-                    sr.Close();
+                    fs.Close();
                 }
 
                 List<long> sList = new List<long>();
@@ -877,8 +877,8 @@ namespace NumMagicCube
             }
             finally
             {
-                if (sr != null)
-                    sr.Close();
+                if (fs != null)
+                    fs.Close();
             }
 
             return towList;
@@ -990,12 +990,12 @@ namespace NumMagicCube
         {
             List<long> l = new List<long>();
 
-            FileStream sr = null;
+            FileStream fs = null;
             try
             {
-                string str1;
-                string pattern1 = @"^[0-9]*$";
-                Regex myReg1 = new Regex(pattern1);
+                string str;
+                string pattern = @"^[0-9]*$";
+                Regex myReg = new Regex(pattern);
 
                 string ss = "";
 
@@ -1003,51 +1003,51 @@ namespace NumMagicCube
                 string[] tems = DataMoudle.ktstr.Split(';');
                 foreach (string pathurl in files)
                 {
-                    sr = File.Open(pathurl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    using(StreamReader sw = new StreamReader(sr, Encoding.Default))
+                    fs = File.Open(pathurl, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    using(StreamReader sr = new StreamReader(fs, Encoding.Default))
                     {
-                        while ((linestr = sw.ReadLine()) != null)
+                        while ((linestr = sr.ReadLine()) != null)
                         {
-                            str1 = linestr.Trim();
-                            if (myReg1.IsMatch(str1) && str1 != "")
+                            str = linestr.Trim();
+                            if (myReg.IsMatch(str) && str != "")
                             {
                                 for (int i = 0; i < tems.Length; i++)
                                 {
                                     if (tems[i] != "")
                                     {
-                                        if (str1.IndexOf(tems[i]) == 0)
+                                        if (str.IndexOf(tems[i]) == 0)
                                         {
-                                            str1 = str1.Substring(tems[i].Length);
+                                            str = str.Substring(tems[i].Length);
                                             break;
                                         }
                                     }
                                 }
                                 // Only lines that passed the digit test go into the expansion.
-                                ss += str1 + ";";
+                                ss += str + ";";
                             }
                         }
                     }
-                    sr.Close();
+                    fs.Close();
                 }
 
 
                 {
-                    string[] json = ss.Split(';');
-                    if (json != null)
+                    string[] heads = ss.Split(';');
+                    if (heads != null)
                     {
                         // Each line adds a trailing ';', so the split gives one empty element more
                         // than there are prefixes. A limit of 10001 elements therefore allows
                         // 10000 prefixes. When it is exceeded, only the message is shown and the
                         // returned list is empty.
-                        if (json.Length > 10001)
+                        if (heads.Length > 10001)
                         {
                             MessageBox.Show("号段不能超过1万个!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         else
                         {
-                            for (int j = 0; j < json.Length; j++)
+                            for (int j = 0; j < heads.Length; j++)
                             {
-                                if (json[j] != "")
+                                if (heads[j] != "")
                                 {
                                     for (int i = 0; i < 10000; i++)
                                     {
@@ -1060,7 +1060,7 @@ namespace NumMagicCube
                                             temp = "0" + temp;
 
                                         long n;
-                                        if (long.TryParse(json[j] + temp, out n))
+                                        if (long.TryParse(heads[j] + temp, out n))
                                             l.Add(n);
                                     }
                                 }
@@ -1076,8 +1076,8 @@ namespace NumMagicCube
             }
             finally
             {
-                if (sr != null)
-                    sr.Close();
+                if (fs != null)
+                    fs.Close();
             }
             return l;
         }

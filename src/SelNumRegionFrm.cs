@@ -207,9 +207,9 @@ namespace NumMagicCube
         private void NumRegion_txt2_KeyPress(object sender, KeyPressEventArgs e)
         {
         }
-        private void pressLimit(KeyPressEventArgs e,TextBox textBox1)
+        private void pressLimit(KeyPressEventArgs e,TextBox textBox)
         {
-            if ((e.KeyChar < '0' || e.KeyChar > '9' || (textBox1.Text.Length >= 7 && textBox1.SelectedText.Length == 0))
+            if ((e.KeyChar < '0' || e.KeyChar > '9' || (textBox.Text.Length >= 7 && textBox.SelectedText.Length == 0))
                 && e.KeyChar != (Char)8)
             {
                 e.Handled = true;
