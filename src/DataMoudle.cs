@@ -531,12 +531,10 @@ namespace NumMagicCube
 
                 // 返回结果网页（html）代码   
                 string content = sr.ReadToEnd();
-                string err = string.Empty;
                 return content;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
                 return string.Empty;
             }
             finally
@@ -592,12 +590,10 @@ namespace NumMagicCube
 
                 // 返回结果网页（html）代码   
                 string content = sr.ReadToEnd();
-                string err = string.Empty;
                 return content;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
                 return string.Empty;
             }
             finally

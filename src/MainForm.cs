@@ -229,7 +229,7 @@ namespace NumMagicCube
                     // prefix's numbers.
                     if(j == numHead.Length - 1)
                         Original_list.Items.Clear();   //加载号码框之前, 先清空框内数据   
-                    int subLen = DataMoudle.moblen - Convert.ToInt32(numHead[j].ToString().Length);//截取剩余长度 
+                    int subLen = DataMoudle.moblen - numHead[j].ToString().Length;//截取剩余长度 
                     string zero = getZero(subLen);
                     int total = Convert.ToInt32("1" + zero + "0");
                     for (int i = 0; i < total; i++)
@@ -651,8 +651,7 @@ namespace NumMagicCube
         /// </summary>
         private List<long> SortNum(List<long> list)
         {
-            List<long> l = list;
-            l.Sort();
+            list.Sort();
             return list;
         }
 
@@ -1445,7 +1444,6 @@ namespace NumMagicCube
                             list.Add(l);
                     }
 
-                    upperList = new List<long>();
                     upperList = list;
                 }
                 else
@@ -1459,7 +1457,6 @@ namespace NumMagicCube
                             list.Add(l);
                     }
 
-                    lowerList = new List<long>();
                     lowerList = list;
                 }
 
@@ -1527,7 +1524,6 @@ namespace NumMagicCube
                     list.Add(l);
             }
 
-            oList = new List<long>();
             oList = list;
             obox.Items.Clear();
             tbox.Items.Clear();
@@ -1890,7 +1886,6 @@ namespace NumMagicCube
                 sb.Append(item.Key);
                 sb.Append("_");
                 sb.Append(item.Value.Count);
-                sb.Append("");
                 sb.Append(".txt");
                 isRight = DataMoudle.WriteFileFromList2(sb.ToString(), "", tempList);
             }
@@ -1955,8 +1950,6 @@ namespace NumMagicCube
         private List<long> BatchOut_fun(bool isAuto, int partNum, string cycode, string url, List<long> maxList)
         {
             List<long> l = new List<long>();
-            FileStream fs = null;
-            StreamWriter sw = null;
             try
             {
                 string[] fph = GetFilePhNm(url);
@@ -2035,13 +2028,6 @@ namespace NumMagicCube
                 Debug.WriteLine(ex.StackTrace);
                 return l;
             }
-            finally
-            {
-                if (sw != null)
-                    sw.Close();
-                if (fs != null)
-                    fs.Close();
-            }
 
             return l;
         }
@@ -2112,20 +2098,19 @@ namespace NumMagicCube
         /// beginning. A dot only before the last separator, as in "C:\a.b\list", gives a negative
         /// length, and Substring throws.
         /// </summary>
-        private string[] GetFilePhNm(string toltPath)
+        private string[] GetFilePhNm(string totalPath)
         {
-            string temp = toltPath;
-            int lpos = temp.LastIndexOfAny(new char[] { '\\', '/' });
-            string fwzlj = temp.Substring(0, lpos + 1);
-            int lpos2 = temp.LastIndexOf('.');
+            int lpos = totalPath.LastIndexOfAny(new char[] { '\\', '/' });
+            string fwzlj = totalPath.Substring(0, lpos + 1);
+            int lpos2 = totalPath.LastIndexOf('.');
             string wjm;
             if (lpos2 >= 0 && lpos >= 0)
             {
-                wjm = temp.Substring(lpos + 1, lpos2 - lpos - 1);
+                wjm = totalPath.Substring(lpos + 1, lpos2 - lpos - 1);
             }
             else
             {
-                wjm = temp.Substring(lpos + 1, temp.Length - lpos - 1);
+                wjm = totalPath.Substring(lpos + 1, totalPath.Length - lpos - 1);
             }
 
             return new string[] { fwzlj, wjm };

@@ -135,8 +135,7 @@ namespace NumMagicCube
                         listBox1.BeginUpdate();
                         foreach (string num in numHash)
                         {
-                            string num1 = num;
-                            listBox1.Items.Add(num1);
+                            listBox1.Items.Add(num);
                             progressBar1.Value += 1;
                             count += 1;
                         }
@@ -150,11 +149,10 @@ namespace NumMagicCube
                             listBox1.BeginUpdate();
                             foreach (string num in numHash)
                             {
-                                string num1 = num;
-                                long inNum = Convert.ToInt32(num1);
+                                long inNum = Convert.ToInt32(num);
                                 if (inNum >= diyNumSet[0] && inNum <= diyNumSet[1])
                                 {
-                                    listBox1.Items.Add(num1);
+                                    listBox1.Items.Add(num);
                                     count += 1;
                                 }
                                 progressBar1.Value += 1;
@@ -168,10 +166,9 @@ namespace NumMagicCube
                         listBox1.BeginUpdate();
                         foreach (string num in numHash)
                         {
-                            string num1 = num;
-                            if (diyRegex.IsMatch(num1))
+                            if (diyRegex.IsMatch(num))
                             {
-                                listBox1.Items.Add(num1);
+                                listBox1.Items.Add(num);
                                 count += 1;
                             }
                             progressBar1.Value += 1;
