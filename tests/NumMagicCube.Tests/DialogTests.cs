@@ -1,5 +1,5 @@
 /*
- * Jobs 4, 16 and 20: the dialogs of 输入号段, 按号码类型 and 分批导出号码, with MainForm's own code
+ * The dialogs of 输入号段, 按号码类型 and 分批导出号码, with MainForm's own code
  * that each button runs on the dialog's values.
  */
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 /*
- * Jobs 3, 6, 21 and 22 against the service stand-in: MainForm's Load, the region dialog that hdzt 4
- * opens, the banner notices and the exit button.
+ * MainForm's Load, the region dialog that hdzt 4 opens, the banner notices and the exit button,
+ * against the service stand-in.
  */
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 /*
- * Jobs 1 and 2: choosing the country in the start dialog, and the settings file that MainForm's
+ * Choosing the country in the start dialog, and the settings file that MainForm's
  * Load reads through DataMoudle.initSetting.
  */
 using System.IO;

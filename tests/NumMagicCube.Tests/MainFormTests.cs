@@ -1,6 +1,6 @@
 /*
- * MainForm's jobs that need no new class (5, 7-15, 17-19), each through the worker and reset
- * methods that its button runs, with China chosen in the start dialog.
+ * MainForm's imports, cleaning, sorting, shuffling, clearing, filtering, moves and exports, each
+ * through the worker and reset methods that its button runs, with China chosen in the start dialog.
  */
 using System;
 using System.Collections.Generic;
@@ -11,12 +11,12 @@ using Xunit;
 
 namespace NumMagicCube.Tests
 {
-    public class MainFormJobTests
+    public class MainFormTests
     {
         readonly MainForm form;
         readonly string dir = Ui.TempDir();
 
-        public MainFormJobTests()
+        public MainFormTests()
         {
             Ui.ChooseCountry("中国");
             form = new MainForm();
