@@ -35,7 +35,7 @@ namespace NumMagicCube
         //输入限制
         private void limitKeyPress(KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == '\r')
             {
                 Ok_btn_Click(null, null);
             }

@@ -34,7 +34,7 @@ namespace NumMagicCube
         {
             // Enter (char 13) runs the OK logic; the null arguments are never read. Since 13 is
             // not a digit, the check below also marks the key handled.
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == '\r')
             {
                 Ok_btn_Click(null, null);
             }
